@@ -16,17 +16,23 @@ namespace ShopeeProject
 {
     public class Startup
     {
+        public Startup(IConfiguration configuration)
+        {
+            Configuration = configuration;
+        }
+
         public IConfiguration Configuration { get; }
 
         public void ConfigureServices(IServiceCollection services)
         {
+            services.AddControllers();
             services.AddSwaggerGen(c => {
                 c.SwaggerDoc("v1", new OpenApiInfo { Title = "Shoppe CRUD System", Version = "v1" });
                 var filePath = Path.Combine(System.AppContext.BaseDirectory, "ShopeeProject.xml");
                 c.IncludeXmlComments(filePath);
             });
-            services.AddSingleton<Models.ICallbackSettings>(new CallbackSettings());
-            services.AddSingleton<Models.IConfigSettings>(new ConfigSettings());
+            services.AddSingleton<Models.ICallbackSettings>(Configuration.GetSection("CallbackSettings").Get<CallbackSettings>());
+            services.AddSingleton<Models.IConfigSettings>(Configuration.GetSection("ConfigSettings").Get<ConfigSettings>());
             services.AddScoped<ShoppeeService>();
 
         }
@@ -54,6 +60,11 @@ namespace ShopeeProject
             app.UseAuthentication();
 
             app.UseAuthorization();
+
+            app.UseEndpoints(endpoints =>
+            {
+                endpoints.MapControllers();
+            });
 
         }
     }

@@ -66,7 +66,7 @@ namespace ShopeeProject.Services
         public string updateStock(UpdateStockRequest body, ICallbackSettings _callbackurl, IConfigSettings _config)
         {
             string Body = JsonConvert.SerializeObject(body);
-            String sign = new SignatureHelper("", Body)._calculateSignature(_config.Shoppee_access_token, _config.Shoppee_partner_id);
+            String sign = new SignatureHelper("http://open.sandbox.test-stable.shopee.sg/api/v1/items/update_stock", Body)._calculateSignature(_config.Shoppee_access_token, _config.Shoppee_partner_id);
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_callbackurl.Shoppee_Update_Stock_URI + "?sign=" + sign + "&partner_id=" + _config.Shoppee_partner_id + "&shopid=" + _config.Shoppee_shop_id + "&accesstoken=" + _config.Shoppee_access_token);
             request.Method = "POST";
