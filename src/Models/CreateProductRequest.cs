@@ -93,7 +93,7 @@ namespace ShopeeProject.Models
         [Required]
         public long value_id { get; set; }
 
-        public long original_value_name { get; set; }
+        public string original_value_name { get; set; }
 
         public string value_unit { get; set; }
     }

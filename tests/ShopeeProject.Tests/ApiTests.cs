@@ -79,7 +79,8 @@ namespace ShopeeProject.Tests
                 ["normal_stock"] = 10,
                 ["category_id"] = 100,
                 ["logistic_info"] = new JArray(new JObject { ["logistic_id"] = 1001, ["enabled"] = true }),
-                ["image"] = new JObject { ["image_id_list"] = new JArray("img1") }
+                ["image"] = new JObject { ["image_id_list"] = new JArray("img1") },
+                ["attribute_list"] = JArray.Parse("[{\"attribute_id\":4990,\"attribute_value_list\":[{\"value_id\":0,\"original_value_name\":\"Ceramic\"}]}]")
             }.ToString());
             Assert.Equal(HttpStatusCode.OK, status);
             Assert.Equal("", (string)answer["error"]);
@@ -117,6 +118,7 @@ namespace ShopeeProject.Tests
             Assert.Equal("Plate", (string)plate["item_name"]);
             Assert.Equal(30f, (float)plate["price_info"]["original_price"]);
             Assert.NotEqual((long)mug["item_id"], (long)plate["item_id"]);
+            Assert.Equal("Ceramic", (string)mug["attributes"][0]["attribute_value_list"][0]["original_value_name"]);
         }
 
         [Fact]
