@@ -31,9 +31,9 @@ namespace ShopeeProject.Services
 
             System.IO.Stream stream1 = response.GetResponseStream();
             System.IO.StreamReader sr = new System.IO.StreamReader(stream1);
-            String strsb = sr.ReadToEnd();
-            Console.Write(strsb);
-            return strsb;
+            String responseText = sr.ReadToEnd();
+            Console.Write(responseText);
+            return responseText;
         }
 
         public string updatePrice(UpdatePriceRequest body, ICallbackSettings _callbackurl, IConfigSettings _config)
@@ -58,9 +58,9 @@ namespace ShopeeProject.Services
             WebResponse response = request.GetResponse();
             System.IO.Stream stream1 = response.GetResponseStream();
             System.IO.StreamReader sr = new System.IO.StreamReader(stream1);
-            String strsb = sr.ReadToEnd();
-            Console.Write(strsb);
-            return strsb;
+            String responseText = sr.ReadToEnd();
+            Console.Write(responseText);
+            return responseText;
         }
 
         public string updateStock(UpdateStockRequest body, ICallbackSettings _callbackurl, IConfigSettings _config)
@@ -87,9 +87,9 @@ namespace ShopeeProject.Services
 
             System.IO.Stream stream1 = response.GetResponseStream();
             System.IO.StreamReader sr = new System.IO.StreamReader(stream1);
-            String strsb = sr.ReadToEnd();
-            Console.Write(strsb);
-            return strsb;
+            String responseText = sr.ReadToEnd();
+            Console.Write(responseText);
+            return responseText;
         }
 
         public string updateImage(UpdateImageRequest body, ICallbackSettings _callbackurl, IConfigSettings _config)
@@ -115,9 +115,9 @@ namespace ShopeeProject.Services
 
             System.IO.Stream stream1 = response.GetResponseStream();
             System.IO.StreamReader sr = new System.IO.StreamReader(stream1);
-            String strsb = sr.ReadToEnd();
-            Console.Write(strsb);
-            return strsb;
+            String responseText = sr.ReadToEnd();
+            Console.Write(responseText);
+            return responseText;
         }
     }
 }
