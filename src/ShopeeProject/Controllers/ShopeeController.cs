@@ -33,8 +33,8 @@ namespace ShopeeProject.Controllers
 			}
 			else
 			{
-				CreateProductResponse createProductRespose = JsonConvert.DeserializeObject<CreateProductResponse>(_service.createProduct(body, _callbackurl, _config));
-				return Ok(createProductRespose);
+				CreateProductResponse createProductResponse = JsonConvert.DeserializeObject<CreateProductResponse>(_service.createProduct(body, _callbackurl, _config));
+				return Ok(createProductResponse);
 			}
 
         }
